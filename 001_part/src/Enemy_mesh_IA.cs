@@ -45,9 +45,7 @@ public class Enemy_mesh_IA : MonoBehaviour {
 	public bool dormir;
 	void Start () {
 		nav = GetComponent <NavMeshAgent> ();
-		// The first target is index 1 while wayPointIndex starts at 0, so patrolWayPoints needs at
-		// least two entries or this throws.
-		nav.destination = patrolWayPoints[1].position;
+		nav.destination = patrolWayPoints[wayPointIndex].position;
 		col = GetComponent<SphereCollider>();
 		player = GameObject.FindGameObjectWithTag ("Player");
         myrigidbody= GetComponent<Rigidbody>();
