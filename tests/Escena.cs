@@ -29,6 +29,34 @@ public abstract class Escena
 		return objeto;
 	}
 
+	/// <summary>
+	/// Sets each GameObject and Transform field that the scene would set and the test leaves
+	/// empty to an object of its own, named after the field.
+	/// </summary>
+	protected static T Rellenar<T>(T componente) where T : Component
+	{
+		foreach (var campo in typeof(T).GetFields()) {
+			if (campo.FieldType == typeof(GameObject) && campo.GetValue(componente) == null) {
+				campo.SetValue(componente, Objeto(campo.Name));
+			} else if (campo.FieldType == typeof(Transform) && campo.GetValue(componente) == null) {
+				campo.SetValue(componente, Objeto(campo.Name).transform);
+			}
+		}
+		return componente;
+	}
+
+	protected static ControlenC Jugador(float x = 0, float z = 0)
+	{
+		var jugador = Objeto("PLAYER", x, 0, z);
+		jugador.tag = "Player";
+		jugador.AddComponent<BoxCollider>();
+		jugador.AddComponent<CharacterController>();
+		var control = jugador.AddComponent<ControlenC>();
+		control.anim = jugador.AddComponent<Animator>();
+		control.cameraTransform = Objeto("camara").transform;
+		return control;
+	}
+
 	protected static void Fotogramas(int cuantos, float paso = 1f / 60)
 	{
 		for (int i = 0; i < cuantos; i++) {

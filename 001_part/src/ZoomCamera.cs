@@ -62,8 +62,8 @@ public class ZoomCamera : MonoBehaviour
         //UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP UP 
 
         distup = Vector3.Distance(origen.position, new Vector3(origen.position.x, transform.position.y, origen.position.z));
-        // The upward test is also capped by distmaxorigen; distmaxorigenup is not read here.
-        if (distup < distmaxorigen && palanteup == false)
+        // The rise is capped by distmaxorigenup.
+        if (distup < distmaxorigenup && palanteup == false)
         {
             transform.Translate(Vector3.up * Time.deltaTime * 10);//salimos un poco de la pantalla
         }

@@ -25,6 +25,11 @@ namespace UnityEngine
 		}
 
 		/// <summary>
+		/// The scene's objects, for the host to read.
+		/// </summary>
+		public static IReadOnlyList<GameObject> objetos => escena;
+
+		/// <summary>
 		/// Clears the scene for a new level or a test.
 		/// </summary>
 		public static void Limpiar()
