@@ -30,7 +30,7 @@ public abstract class Escena
 	}
 
 	/// <summary>
-	/// Sets each GameObject and Transform field that the scene would set and the test leaves
+	/// Sets each GameObject, Transform and GUIStyle field that the scene would set and the test leaves
 	/// empty to an object of its own, named after the field.
 	/// </summary>
 	protected static T Rellenar<T>(T componente) where T : Component
@@ -40,6 +40,8 @@ public abstract class Escena
 				campo.SetValue(componente, Objeto(campo.Name));
 			} else if (campo.FieldType == typeof(Transform) && campo.GetValue(componente) == null) {
 				campo.SetValue(componente, Objeto(campo.Name).transform);
+			} else if (campo.FieldType == typeof(GUIStyle)) {
+				campo.SetValue(componente, new GUIStyle());
 			}
 		}
 		return componente;

@@ -40,8 +40,9 @@ public class condiciontiempo : MonoBehaviour
             DETENTE.GetComponent<lavariableDETENTE>().detente = true;
             GameOver.SetActive(true);
             manager.SetActive(false);
-            // tiempo is not changed in this class, so the player and enemies are hidden only if
-            // tiempo is set elsewhere above 2.
+            // tiempo counts the time since the countdown ran out; past maxtiempo the player and
+            // enemies are hidden.
+            tiempo += Time.deltaTime;
             if (tiempo > maxtiempo)
             {
                 player.SetActive(false);
