@@ -100,6 +100,9 @@ public class NivelTests : Escena
 		ascensor.gameObject.SendMessage("OnTriggerEnter", jugador);
 		ascensor.gameObject.SendMessage("OnTriggerExit", jugador);
 		Assert.False(ascensor.Detenteobjeto.GetComponent<lavariableDETENTE>().detente || ascensor.Textoascensor.activeSelf);
+		ascensor.gameObject.SendMessage("OnTriggerEnter", jugador);
+		ascensor.botoncancel();
+		Assert.False(ascensor.Detenteobjeto.GetComponent<lavariableDETENTE>().detente || ascensor.Textoascensor.activeSelf);
 		ascensor.Levetoload2B = "nivel3";
 		ascensor.boton2B();
 		Assert.Equal("scifiSCENARIO", Application.loadedLevelName);

@@ -31,7 +31,12 @@ namespace UnityEngine
 		public static void PonerEje(string axisName, float valor) => ejes[axisName] = valor;
 		public static void Pulsar(string buttonName) => pulsados.Add(buttonName);
 		public static void Soltar(string buttonName) => soltados.Add(buttonName);
-		internal static void Limpiar() => ejes.Clear();
+		internal static void Limpiar()
+		{
+			ejes.Clear();
+			pulsados.Clear();
+			soltados.Clear();
+		}
 	}
 
 	/// <summary>

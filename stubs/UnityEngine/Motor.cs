@@ -38,8 +38,6 @@ namespace UnityEngine
 			porDestruir.Clear();
 			corrutinas.Clear();
 			Input.Limpiar();
-			Input.pulsados.Clear();
-			Input.soltados.Clear();
 			GUI.clic = null;
 		}
 
