@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -58,6 +59,11 @@ public abstract class Escena
 		control.cameraTransform = Objeto("camara").transform;
 		return control;
 	}
+
+	/// <summary>
+	/// The last copy that Instantiate made of the object of that name.
+	/// </summary>
+	protected static GameObject Copia(string nombre) => Motor.objetos.Last(o => o.name == nombre);
 
 	protected static void Fotogramas(int cuantos, float paso = 1f / 60)
 	{

@@ -7,8 +7,6 @@ using Xunit;
 /// </summary>
 public class JefesTests : Escena
 {
-	static GameObject Copia(string nombre) => Motor.objetos.Last(o => o.name == nombre);
-
 	MetalgearenemyIA metalgear;
 	TRImetalgeardispara zona;
 	VidaENEMY vida;

@@ -8,7 +8,6 @@ using Xunit;
 /// </summary>
 public class JugadorTests : Escena
 {
-	static GameObject Copia(string nombre) => Motor.objetos.Last(o => o.name == nombre);
 	static int Cuantos(string nombre) => Motor.objetos.Count(o => o.name == nombre);
 
 	static Stoptrueyfalse Armas()
