@@ -62,7 +62,9 @@ public class GuardiasTests : Escena
 		Segundos(1.5f);
 		Cerca(new Vector3(0, 0, 4), ia.transform.position);
 		Assert.False(ia.anim.GetBool("camina"));
-		Segundos(2.7f);
+		Segundos(1.5f);
+		Cerca(Vector3.right, ia.transform.forward);
+		Segundos(1.2f);
 		Cerca(new Vector3(4, 0, 4), ia.transform.position);
 		Segundos(3);
 		Cerca(new Vector3(0, 0, 4), ia.transform.position);
@@ -277,5 +279,7 @@ public class GuardiasTests : Escena
 		Motor.Fotograma();
 		Assert.True(golpe.camara.IsPlaying("die"));
 		Assert.False(vision.activeSelf || golpe.luzroja.activeSelf || golpe.luzverde.activeSelf || golpe.cono.activeSelf);
+		vision.SendMessage("OnTriggerStay", jugador.GetComponent<Collider>());
+		Assert.False(alarma.alarma);
 	}
 }

@@ -157,12 +157,16 @@ public class JefesTests : Escena
 	[Fact]
 	public void J20_el_misil_teledirigido_acelera_gira_hacia_el_jugador_y_explota()
 	{
-		var jugador = Jugador(2000, 0);
+		var jugador = Jugador(0, 2000);
 		var misil = Objeto("misil").AddComponent<MISILTELEDIRIGIDO>();
-		misil.gameObject.AddComponent<Rigidbody>();
+		var cuerpo = misil.gameObject.AddComponent<Rigidbody>();
 		misil.explosion = Objeto("explosion");
+		Segundos(1);
+		Cerca(new Vector3(0, 0, 5), cuerpo.velocity);
+		jugador.transform.position = new Vector3(2000, 0, 0);
 		Segundos(2);
-		Assert.True(misil.GetComponent<Rigidbody>().velocity.magnitude > 100);
+		Assert.InRange(cuerpo.velocity.magnitude, 10, 15);
+		Assert.True(cuerpo.velocity.x > 4);
 		Assert.True(Vector3.Angle(misil.transform.forward, jugador.transform.position - misil.transform.position) < 30);
 		var donde = misil.transform.position;
 		misil.gameObject.SendMessage("OnCollisionEnter", new Collision(Objeto("pared")));

@@ -130,7 +130,7 @@ namespace UnityEngine
 			return new Quaternion(eje.x * s, eje.y * s, eje.z * s, (float)Math.Cos(medio));
 		}
 
-		static Quaternion Producto(Quaternion a, Quaternion b) => new Quaternion(
+		internal static Quaternion Producto(Quaternion a, Quaternion b) => new Quaternion(
 			a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
 			a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x,
 			a.w * b.z + a.x * b.y - a.y * b.x + a.z * b.w,

@@ -102,10 +102,13 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Calls the named method on every component that has one, with the value or with no
-		/// parameter.
+		/// parameter; an inactive object gets no message.
 		/// </summary>
 		public void SendMessage(string methodName, object value = null)
 		{
+			if (!activo) {
+				return;
+			}
 			foreach (var componente in componentes.ToArray()) {
 				Motor.Llamar(componente, methodName, value);
 			}

@@ -125,25 +125,36 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public bool detectCollisions = true;
-		public void AddRelativeForce(float x, float y, float z) => velocity += transform.rotation * new Vector3(x, y, z);
+		/// <summary>
+		/// A force along the body's own axes, acting over the frame on a mass of 1.
+		/// </summary>
+		public void AddRelativeForce(float x, float y, float z) => velocity += transform.rotation * new Vector3(x, y, z) * Time.deltaTime;
 	}
 
 	/// <summary>
-	/// Goes straight toward its destination at speed, with no navigation mesh.
+	/// Goes straight toward its destination at speed, with no navigation mesh, turning its object about
+	/// the vertical axis toward the way it goes by at most angularSpeed degrees a second.
 	/// </summary>
 	public class NavMeshAgent : Behaviour
 	{
 		Vector3? destino;
 		public float speed;
-		public float angularSpeed;
+		public float angularSpeed = 120;
 		public float stoppingDistance;
 		public Vector3 destination { get => destino ?? transform.position; set => destino = value; }
 		public float remainingDistance => Vector3.Distance(transform.position, destination);
 
 		internal void Mover(float paso)
 		{
-			float recorrido = Math.Min(speed * paso, remainingDistance);
-			transform.position += (destination - transform.position).normalized * recorrido;
+			var rumbo = destination - transform.position;
+			float recorrido = Math.Min(speed * paso, rumbo.magnitude);
+			transform.position += rumbo.normalized * recorrido;
+			if (recorrido > 0) {
+				var frente = new Vector3(transform.forward.x, 0, transform.forward.z);
+				var plano = new Vector3(rumbo.x, 0, rumbo.z);
+				float giro = Math.Min(Vector3.Angle(frente, plano), angularSpeed * paso);
+				transform.rotation = Quaternion.Producto(Quaternion.Euler(new Vector3(0, Vector3.Cross(frente, plano).y < 0 ? -giro : giro, 0)), transform.rotation);
+			}
 		}
 	}
 }
