@@ -269,7 +269,7 @@ public class GuardiasTests : Escena
 	{
 		var vision = Vigilancia();
 		var camara = Objeto("camara");
-		var golpe = camara.AddComponent<hitmevigilanciacamara>();
+		var golpe = camara.AddComponent<HitmevigilanciaCamara>();
 		golpe.camara = camara.AddComponent<Animation>();
 		golpe.vision = vision;
 		golpe.luzroja = vision.GetComponent<Trigger_Camera>().luzroja;

@@ -334,8 +334,15 @@ public class JugadorTests : Escena
 		menu.item = 4;
 		Input.Soltar("atack");
 		Motor.Fotograma();
-		Assert.True(mira.camaraTherms.activeSelf);
+		Assert.True(mira.camaraTherms.activeSelf && !mira.camaraFranco.activeSelf);
 		Assert.Equal(8, mira.camaraThermscamera.fieldOfView);
+		menu.item = 0;
+		Motor.Fotograma();
+		Assert.True(mira.camaraFranco.activeSelf && !mira.camaraTherms.activeSelf);
+		Vida.vida = 0.5f;
+		Motor.Fotograma();
+		Assert.Equal(0, menu.arma);
+		Assert.False(control.primeraper || mira.camaraFranco.activeSelf);
 	}
 
 	[Fact]

@@ -133,7 +133,7 @@ public class NivelTests : Escena
 	{
 		var menu = Rellenar(Objeto("menu").AddComponent<MenuPrincipalHF>());
 		menu.continuegame();
-		Assert.Equal("", Application.loadedLevelName);
+		Assert.Equal("avion", Application.loadedLevelName);
 		PlayerPrefs.SetString("SAVELEVEL", "nivel4");
 		menu.continuegame();
 		Assert.Equal("nivel4", Application.loadedLevelName);

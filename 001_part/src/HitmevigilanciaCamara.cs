@@ -4,7 +4,7 @@ using UnityEngine;
 /// A bullet tagged balaplayer disables this surveillance camera: it plays "die" and turns off its
 /// sight and lights.
 /// </summary>
-public class hitmevigilanciacamara : MonoBehaviour
+public class HitmevigilanciaCamara : MonoBehaviour
 {
     public Animation camara;
     public GameObject vision;

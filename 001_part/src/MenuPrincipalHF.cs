@@ -3,11 +3,12 @@ using UnityEngine;
 public class MenuPrincipalHF : MonoBehaviour {
 	public GameObject loading;
 	/// <summary>
-	/// Loads the scene name saved under SAVELEVEL, showing the loading panel first.
+	/// Loads the scene name saved under SAVELEVEL, or avion while none is saved, showing the loading
+	/// panel first.
 	/// </summary>
 	public  void continuegame(){
 		loading.SetActive (true);
-		Application.LoadLevel (PlayerPrefs.GetString ("SAVELEVEL"));
+		Application.LoadLevel (PlayerPrefs.GetString ("SAVELEVEL", "avion"));
 	}
 	public void newgame(){
 		loading.SetActive (true);

@@ -129,8 +129,7 @@ public class Stoptrueyfalse : MonoBehaviour {
 			} else {
 				//si presionamos una tecla como "B" en teclado seremos pasados a la camra en primera persona y el ray cast empieza areplicar el centro de las coordenadas en la pantalla 
 				Rigidbody rocketPrefab = Instantiate (projectile, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as Rigidbody;
-				// The flash uses the first person rotation even in third person.
-				GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraPrimera.rotation) as GameObject;
+				GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as GameObject;
 				//efectos adiccionales de sonidos de las balas perdidas 
 				rocketPrefab.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 35);
 				GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
@@ -185,7 +184,7 @@ public class Stoptrueyfalse : MonoBehaviour {
 			} else {
 				//si presionamos una tecla como "B" en teclado seremos pasados a la camra en primera persona y el ray cast empieza areplicar el centro de las coordenadas en la pantalla 
 				Rigidbody rocketPrefab = Instantiate (projectile, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as Rigidbody;
-				GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraPrimera.rotation) as GameObject;
+				GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as GameObject;
 				//efectos adiccionales de sonidos de las balas perdidas 
 				rocketPrefab.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 65);
 				GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
@@ -218,7 +217,7 @@ public class Stoptrueyfalse : MonoBehaviour {
 				} else {
 								//si presionamos una tecla como "B" en teclado seremos pasados a la camra en primera persona y el ray cast empieza areplicar el centro de las coordenadas en la pantalla 
 					Rigidbody rocketPrefab = Instantiate (projectile, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as Rigidbody;
-					GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraPrimera.rotation) as GameObject;
+					GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as GameObject;
 						//efectos adiccionales de sonidos de las balas perdidas 
 						rocketPrefab.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 35);
 					GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
@@ -274,7 +273,7 @@ public class Stoptrueyfalse : MonoBehaviour {
 							} else {
 								//si presionamos una tecla como "B" en teclado seremos pasados a la camra en primera persona y el ray cast empieza areplicar el centro de las coordenadas en la pantalla 
 								Rigidbody rocketPrefab = Instantiate (projectilerpg, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as Rigidbody;
-								GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraPrimera.rotation) as GameObject;
+								GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as GameObject;
 								//efectos adiccionales de sonidos de las balas perdidas 
 								rocketPrefab.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 15);
 									GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
@@ -327,14 +326,14 @@ void Triggerahorcartrue (){
 	//sonidosdelplayer
 	//--1
 	void SONIDODISPARO(){
-		audio.PlayOneShot (sonidopistola, 1.0f);
-		// The pitch is set after the clip starts, so it applies to later sounds from this source.
+		// Pitch 1 is set before the clip starts, so a step's random pitch does not reach the shot.
 		audio.pitch = 1;
+		audio.PlayOneShot (sonidopistola, 1.0f);
 	}
 	//--2
 	void SONIDODISPARORPG(){
-		audio.PlayOneShot (sonidorocket, 1.0f);
 		audio.pitch = 1;
+		audio.PlayOneShot (sonidorocket, 1.0f);
 	}
 	//--3
 	void SONIDOPASOS(){

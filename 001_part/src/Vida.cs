@@ -34,7 +34,7 @@ public class Vida : MonoBehaviour
             {
                 if (textobalas_RATION.balasrecamara > 0)//y llevas balas
                 {
-                    AudioSource.PlayClipAtPoint(Vidasound, new Vector3(5, 1, 2));
+                    AudioSource.PlayClipAtPoint(Vidasound, player.transform.position);
                     vida = 40;
                     textobalas_RATION.balasrecamara--;
                 }

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using UnityStandardAssets.CrossPlatformInput;
 
 /// <summary>
-/// Countdown of tiempoespera seconds; once past zero it stops the player, silences the music,
+/// Countdown of tiempoespera seconds; once at zero it stops the player, silences the music,
 /// pauses the touch controls and shows GameOver.
 /// </summary>
 public class condiciontiempo : MonoBehaviour
@@ -32,8 +32,8 @@ public class condiciontiempo : MonoBehaviour
         // Format "#" drops decimals, so 59.6 shows as "60" and a value under 0.5 shows an empty
         // number.
         GetComponent<Text>().text = "Time Left: " + tiempoespera.ToString("#") + " sec";
-        tiempoespera -= Time.deltaTime;
-        if (tiempoespera < 0)
+        tiempoespera = Mathf.Max(tiempoespera - Time.deltaTime, 0);
+        if (tiempoespera <= 0)
         {
             player.GetComponent<ControlenC>().stop = true;
             Musicas.SetActive(false);

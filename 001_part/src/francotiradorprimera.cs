@@ -26,9 +26,8 @@ public class francotiradorprimera : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The test is under 0, whereas Vida treats under 1 as dead, so a value from 0 up to 1 does
-        // not clear the weapon here.
-        if (Vida.vida < 0)
+        // Under 1 counts as dead, as in Vida.
+        if (Vida.vida < 1)
         {
             menuarma.GetComponent<MENU>().item = 0;
             menuarma.GetComponent<MENU>().arma = 0;
@@ -39,11 +38,13 @@ public class francotiradorprimera : MonoBehaviour
         {
             camaraobjeto = camaraTherms;
             camara = camaraThermscamera;
+            camaraFranco.SetActive(false);
         }
         else {
 
             camaraobjeto = camaraFranco;
             camara = camaraFrancocamara;    
+            camaraTherms.SetActive(false);
         }
 
       

@@ -49,7 +49,7 @@ namespace UnityEngine
 
 		public static int GetInt(string key) => enteros.GetValueOrDefault(key);
 		public static void SetInt(string key, int value) => enteros[key] = value;
-		public static string GetString(string key) => textos.GetValueOrDefault(key, "");
+		public static string GetString(string key, string defaultValue = "") => textos.GetValueOrDefault(key, defaultValue);
 		public static void SetString(string key, string value) => textos[key] = value;
 		public static void DeleteAll()
 		{

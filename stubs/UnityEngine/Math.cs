@@ -141,6 +141,7 @@ namespace UnityEngine
 	{
 		public static float Abs(float f) => Math.Abs(f);
 		public static float Clamp01(float value) => Math.Clamp(value, 0f, 1f);
+		public static float Max(float a, float b) => Math.Max(a, b);
 	}
 
 	public static class Random
