@@ -8,7 +8,7 @@ public class MISILBOSSFINAL1 : MonoBehaviour {
     /// </summary>
     void OnCollisionEnter(Collision col)
     {     
-          var clone = Instantiate(explosion, transform.position, col.transform.rotation);
+          Instantiate(explosion, transform.position, col.transform.rotation);
           Destroy(transform.gameObject);       
     }
 }

@@ -25,7 +25,7 @@ public class MISILTELEDIRIGIDO : MonoBehaviour {
 	}
 		void OnCollisionEnter(Collision col)
 	{     
-		var clone = Instantiate(explosion, transform.position, col.transform.rotation);
+		Instantiate(explosion, transform.position, col.transform.rotation);
 		Destroy(transform.gameObject);       
 	}
 }

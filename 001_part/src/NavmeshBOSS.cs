@@ -58,17 +58,17 @@ public class NavmeshBOSS : MonoBehaviour {
     public void DisparoPistola()
     {
         SONIDODISPARO();
-        Rigidbody instantiatedProjectile = Instantiate(projectile, pos_bala.transform.position, pos_bala.transform.rotation) as Rigidbody;
+        Rigidbody instantiatedProjectile = Instantiate(projectile, pos_bala.transform.position, pos_bala.transform.rotation);
         instantiatedProjectile.velocity = pos_bala.transform.TransformDirection(Vector3.forward * 20);
     }
     public void DisparoPistola2()
     {
-        Rigidbody instantiatedProjectile = Instantiate(projectile2, pos_bala.transform.position, pos_bala.transform.rotation) as Rigidbody;
+        Rigidbody instantiatedProjectile = Instantiate(projectile2, pos_bala.transform.position, pos_bala.transform.rotation);
         instantiatedProjectile.velocity = pos_bala.transform.TransformDirection(Vector3.forward * 20);
     }
     public void DisparoPistola3()
     {
-        Rigidbody instantiatedProjectile = Instantiate(projectile2, pos_bala2.transform.position, pos_bala2.transform.rotation) as Rigidbody;
+        Rigidbody instantiatedProjectile = Instantiate(projectile2, pos_bala2.transform.position, pos_bala2.transform.rotation);
         instantiatedProjectile.velocity = pos_bala2.transform.TransformDirection(Vector3.forward * 20);
     }
     public void hitme () {

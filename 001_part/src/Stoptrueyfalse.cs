@@ -118,21 +118,21 @@ public class Stoptrueyfalse : MonoBehaviour {
 				
 				// The bullet spawns at the first or third person muzzle point, matching the active
 				// camera.
-				Rigidbody rocketPrefab = Instantiate (projectile, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation) as Rigidbody;
-				//instancia pequeï¿½os efectos de disparo, repetimos el code anterior 2 veces para mejorar la balistica
-				GameObject particulafuego = Instantiate (fuego, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation) as GameObject;
+				Rigidbody instantiatedProjectile = Instantiate (projectile, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation);
+				//instancia pequeños efectos de disparo, repetimos el code anterior 2 veces para mejorar la balistica
+				Instantiate (fuego, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation);
 				//aumentamos la balistica de la bala
-				rocketPrefab.velocity = pos_CamaraPrimera.TransformDirection (Vector3.forward * 35);
+				instantiatedProjectile.velocity = pos_CamaraPrimera.TransformDirection (Vector3.forward * 35);
 				// The RUIDO object spawned at the player is the shot's noise.
-				GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
+				Instantiate (RUIDO, Player.transform.position, Player.transform.rotation);
 				
 			} else {
 				//si presionamos una tecla como "B" en teclado seremos pasados a la camra en primera persona y el ray cast empieza areplicar el centro de las coordenadas en la pantalla 
-				Rigidbody rocketPrefab = Instantiate (projectile, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as Rigidbody;
-				GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as GameObject;
+				Rigidbody instantiatedProjectile = Instantiate (projectile, pos_CamaraTercera.position, pos_CamaraTercera.rotation);
+				Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation);
 				//efectos adiccionales de sonidos de las balas perdidas 
-				rocketPrefab.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 35);
-				GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
+				instantiatedProjectile.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 35);
+				Instantiate (RUIDO, Player.transform.position, Player.transform.rotation);
 			}
 
 			// One shot spends one round from the chamber.
@@ -174,20 +174,20 @@ public class Stoptrueyfalse : MonoBehaviour {
 			SONIDODISPARO ();
 			if (primeraperpregunta) {
 				
-				Rigidbody rocketPrefab = Instantiate (projectile, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation) as Rigidbody;
-				//instancia pequeï¿½os efectos de disparo, repetimos el code anterior 2 veces para mejorar la balistica
-				GameObject particulafuego = Instantiate (fuego, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation) as GameObject;
+				Rigidbody instantiatedProjectile = Instantiate (projectile, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation);
+				//instancia pequeños efectos de disparo, repetimos el code anterior 2 veces para mejorar la balistica
+				Instantiate (fuego, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation);
 				//aumentamos la balistica de la bala
-				rocketPrefab.velocity = pos_CamaraPrimera.TransformDirection (Vector3.forward * 65);
-				GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
+				instantiatedProjectile.velocity = pos_CamaraPrimera.TransformDirection (Vector3.forward * 65);
+				Instantiate (RUIDO, Player.transform.position, Player.transform.rotation);
 				textobalas_psg1.balasrecamara --;
 			} else {
 				//si presionamos una tecla como "B" en teclado seremos pasados a la camra en primera persona y el ray cast empieza areplicar el centro de las coordenadas en la pantalla 
-				Rigidbody rocketPrefab = Instantiate (projectile, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as Rigidbody;
-				GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as GameObject;
+				Rigidbody instantiatedProjectile = Instantiate (projectile, pos_CamaraTercera.position, pos_CamaraTercera.rotation);
+				Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation);
 				//efectos adiccionales de sonidos de las balas perdidas 
-				rocketPrefab.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 65);
-				GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
+				instantiatedProjectile.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 65);
+				Instantiate (RUIDO, Player.transform.position, Player.transform.rotation);
 				textobalas_psg1.balasrecamara --;
 			}
 			
@@ -207,20 +207,20 @@ public class Stoptrueyfalse : MonoBehaviour {
 							//camara (primeraPersona) es true
 				if (primeraperpregunta) {
 					
-						Rigidbody rocketPrefab = Instantiate (projectile, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation) as Rigidbody;
-						//instancia pequeï¿½os efectos de disparo, repetimos el code anterior 2 veces para mejorar la balistica
-						GameObject particulafuego = Instantiate (fuego, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation) as GameObject;
+						Rigidbody instantiatedProjectile = Instantiate (projectile, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation);
+						//instancia pequeños efectos de disparo, repetimos el code anterior 2 veces para mejorar la balistica
+						Instantiate (fuego, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation);
 						//aumentamos la balistica de la bala
-						rocketPrefab.velocity = pos_CamaraPrimera.TransformDirection (Vector3.forward * 35);
-					GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
+						instantiatedProjectile.velocity = pos_CamaraPrimera.TransformDirection (Vector3.forward * 35);
+					Instantiate (RUIDO, Player.transform.position, Player.transform.rotation);
 					
 				} else {
 								//si presionamos una tecla como "B" en teclado seremos pasados a la camra en primera persona y el ray cast empieza areplicar el centro de las coordenadas en la pantalla 
-					Rigidbody rocketPrefab = Instantiate (projectile, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as Rigidbody;
-					GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as GameObject;
+					Rigidbody instantiatedProjectile = Instantiate (projectile, pos_CamaraTercera.position, pos_CamaraTercera.rotation);
+					Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation);
 						//efectos adiccionales de sonidos de las balas perdidas 
-						rocketPrefab.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 35);
-					GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
+						instantiatedProjectile.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 35);
+					Instantiate (RUIDO, Player.transform.position, Player.transform.rotation);
 				}
 
 							textobalas_pistola.balasrecamara --;
@@ -262,21 +262,21 @@ public class Stoptrueyfalse : MonoBehaviour {
 				SONIDODISPARORPG ();
 							if (primeraperpregunta) {
 					
-								Rigidbody rocketPrefab = Instantiate (projectilerpg, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation) as Rigidbody;
-								//instancia pequeï¿½os efectos de disparo, repetimos el code anterior 2 veces para mejorar la balistica
-								GameObject particulafuego = Instantiate (fuego, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation) as GameObject;
+								Rigidbody instantiatedProjectile = Instantiate (projectilerpg, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation);
+								//instancia pequeños efectos de disparo, repetimos el code anterior 2 veces para mejorar la balistica
+								Instantiate (fuego, pos_CamaraPrimera.position, pos_CamaraPrimera.rotation);
 								//aumentamos la balistica de la bala
-								rocketPrefab.velocity = pos_CamaraPrimera.TransformDirection (Vector3.forward * 15);
-									GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
+								instantiatedProjectile.velocity = pos_CamaraPrimera.TransformDirection (Vector3.forward * 15);
+									Instantiate (RUIDO, Player.transform.position, Player.transform.rotation);
 								textobalas_pg7.balasrecamara --;
 					
 							} else {
 								//si presionamos una tecla como "B" en teclado seremos pasados a la camra en primera persona y el ray cast empieza areplicar el centro de las coordenadas en la pantalla 
-								Rigidbody rocketPrefab = Instantiate (projectilerpg, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as Rigidbody;
-								GameObject particulafuego = Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation) as GameObject;
+								Rigidbody instantiatedProjectile = Instantiate (projectilerpg, pos_CamaraTercera.position, pos_CamaraTercera.rotation);
+								Instantiate (fuego, pos_CamaraTercera.position, pos_CamaraTercera.rotation);
 								//efectos adiccionales de sonidos de las balas perdidas 
-								rocketPrefab.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 15);
-									GameObject particulafuego2 = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
+								instantiatedProjectile.velocity = pos_CamaraTercera.TransformDirection (Vector3.forward * 15);
+									Instantiate (RUIDO, Player.transform.position, Player.transform.rotation);
 								textobalas_pg7.balasrecamara --;
 							}
 				}
@@ -293,7 +293,7 @@ public class Stoptrueyfalse : MonoBehaviour {
 		void hacerRUIDO(){
 
 		// Noise object at the player; guards are meant to come toward it.
-		GameObject particulafuego = Instantiate (RUIDO, Player.transform.position, Player.transform.rotation) as GameObject;
+		Instantiate (RUIDO, Player.transform.position, Player.transform.rotation);
 
 	}
 	void hitmefalse (){

@@ -55,19 +55,19 @@ public class metalgearevents : MonoBehaviour//MUCHOS EVENTO DE ANIMACION AQUI
     /// </summary>
     public void DisparoMISIL()//misiles
     {
-        Rigidbody instantiatedProjectile = Instantiate(projectileMISIL, pos_MISIL.transform.position, pos_MISIL.transform.rotation) as Rigidbody;
+        Instantiate(projectileMISIL, pos_MISIL.transform.position, pos_MISIL.transform.rotation);
     }
     public void PIEIZQ()
     {
-        GameObject instantiatedProjectile = Instantiate(explosionpie, pos_pieIzq.transform.position, pos_pieIzq.transform.rotation) as GameObject;
+        Instantiate(explosionpie, pos_pieIzq.transform.position, pos_pieIzq.transform.rotation);
     }
     public void PIEder()
     {
-        GameObject instantiatedProjectile = Instantiate(explosionpie, pos_pieDer.transform.position, pos_pieDer.transform.rotation) as GameObject;
+        Instantiate(explosionpie, pos_pieDer.transform.position, pos_pieDer.transform.rotation);
     }
     public void Explosioncabeza()//explosion final
     {
-        GameObject instantiatedProjectile2 = Instantiate(explosion, cabeza.transform.position, cabeza.transform.rotation) as GameObject;
+        Instantiate(explosion, cabeza.transform.position, cabeza.transform.rotation);
     }
 
     /// <summary>
@@ -76,16 +76,16 @@ public class metalgearevents : MonoBehaviour//MUCHOS EVENTO DE ANIMACION AQUI
     public void DisparoPistola()//disparo pistolas
     {
         SONIDODISPARO();
-        Rigidbody instantiatedProjectile = Instantiate(projectile, pos_bala.transform.position, pos_bala.transform.rotation) as Rigidbody;
+        Rigidbody instantiatedProjectile = Instantiate(projectile, pos_bala.transform.position, pos_bala.transform.rotation);
         instantiatedProjectile.velocity = pos_bala.transform.TransformDirection(Vector3.forward * 55);
-        GameObject instantiatedProjectile2 = Instantiate(fuego, pos_bala.transform.position, pos_bala.transform.rotation) as GameObject;
+        Instantiate(fuego, pos_bala.transform.position, pos_bala.transform.rotation);
     }
     public void DisparoPistola2()
     {
         SONIDODISPARO();
-        Rigidbody instantiatedProjectile = Instantiate(projectile, pos_bala2.transform.position, pos_bala2.transform.rotation) as Rigidbody;
+        Rigidbody instantiatedProjectile = Instantiate(projectile, pos_bala2.transform.position, pos_bala2.transform.rotation);
         instantiatedProjectile.velocity = pos_bala2.transform.TransformDirection(Vector3.forward * 55);
-        GameObject instantiatedProjectile2 = Instantiate(fuego, pos_bala2.transform.position, pos_bala2.transform.rotation) as GameObject;
+        Instantiate(fuego, pos_bala2.transform.position, pos_bala2.transform.rotation);
     }
 
     /// <summary>

@@ -12,8 +12,8 @@ public class ControlCharacter : MonoBehaviour{
 		speed = 5.0f;
 	}
 	public virtual void Start(){
-		thisTransform = (Transform)this.GetComponent(typeof(Transform));
-		character = (CharacterController)this.GetComponent(typeof(CharacterController));
+		thisTransform = this.GetComponent<Transform>();
+		character = this.GetComponent<CharacterController>();
 	}
 	public virtual void FaceMovementDirection(){
 	}

@@ -10,7 +10,7 @@ public class Cuadrar : MonoBehaviour{
 	public virtual void Update(){
 		// Side length follows screen width only: at 1920 px and 0.3 the element is 576 × 576.
 		var size = Screen.width*tamano;
-		var rt = ((RectTransform)gameObject.GetComponent(typeof(RectTransform)));			
+		var rt = gameObject.GetComponent<RectTransform>();			
 		rt.sizeDelta = new Vector2(size , size);
 	}
 }
