@@ -31,10 +31,10 @@ public class TEXTO_DESCRIPTIVO : MonoBehaviour{
 		var height = Screen.height;
 		// Layout uses a grid of 5.5 columns by 4.5 rows of the screen, so positions scale with
 		// resolution.
-		var cercua = width/5.5f;
-		var cercuaa = height/4.5f;
-		GUI.skin.button.fontSize = ((int)(cercua*tamanoletra));
-		GUI.skin.box.fontSize = ((int)(cercua*tamanoletra));
+		var anchocolumna = width/5.5f;
+		var altofila = height/4.5f;
+		GUI.skin.button.fontSize = ((int)(anchocolumna*tamanoletra));
+		GUI.skin.box.fontSize = ((int)(anchocolumna*tamanoletra));
 		if( MENU_IDIOMA.english == si){
 			Text = ENGLISHText;
 		}
@@ -44,8 +44,8 @@ public class TEXTO_DESCRIPTIVO : MonoBehaviour{
 		// The zero-size field is never visible; its maximum length cuts Text down to the first
 		// textoLargo characters, which gives the typewriter effect.
 		var texto = GUI.TextField (new Rect ( 0, 0, 0, 0 ), Text, ((int)textoLargo));
-		GUI.Box (new Rect(0.5f*cercua,3.5f*cercuaa,4.5f*cercua,1*cercuaa), texto);
-		if(!close && !NextTiempoboolean && GUI.Button(new Rect(4.2f*cercua,4.2f*cercuaa,0.7f*cercua,0.3f*cercuaa), "Next")){
+		GUI.Box (new Rect(0.5f*anchocolumna,3.5f*altofila,4.5f*anchocolumna,1*altofila), texto);
+		if(!close && !NextTiempoboolean && GUI.Button(new Rect(4.2f*anchocolumna,4.2f*altofila,0.7f*anchocolumna,0.3f*altofila), "Next")){
 			// 400 is meant to be larger than any briefing, so the whole text shows at once.
 			textoLargo = 400;
 			close = true;
@@ -59,7 +59,7 @@ public class TEXTO_DESCRIPTIVO : MonoBehaviour{
 		// The closing Next button sits in the same spot as the skip button, so a second press on
 		// the same place moves on.
 		if(close == si  && !NextTiempoboolean){ 
-			if(GUI.Button(new Rect(4.2f*cercua,4.2f*cercuaa,0.7f*cercua,0.3f*cercuaa), "Next")){
+			if(GUI.Button(new Rect(4.2f*anchocolumna,4.2f*altofila,0.7f*anchocolumna,0.3f*altofila), "Next")){
 				Camara.SetActive(false);
 				textoLargo = 0;
 				NextObject.SetActive(true);

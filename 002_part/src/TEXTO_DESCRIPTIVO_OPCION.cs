@@ -31,10 +31,10 @@ public class TEXTO_DESCRIPTIVO_OPCION : MonoBehaviour{
 		GUI.skin = myskin;
 		var width = Screen.width;
 		var height = Screen.height;
-		var cercua = width/5.5f;
-		var cercuaa = height/4.5f;
-		GUI.skin.button.fontSize = ((int)(cercua*tamanoletra));
-		GUI.skin.box.fontSize = ((int)(cercua*tamanoletra));
+		var anchocolumna = width/5.5f;
+		var altofila = height/4.5f;
+		GUI.skin.button.fontSize = ((int)(anchocolumna*tamanoletra));
+		GUI.skin.box.fontSize = ((int)(anchocolumna*tamanoletra));
 		if( MENU_IDIOMA.english == si){
 			Text = ENGLISHText;
 		}
@@ -44,16 +44,16 @@ public class TEXTO_DESCRIPTIVO_OPCION : MonoBehaviour{
 		// The zero-size field only cuts Text to textoLargo characters, so the briefing appears a
 		// little at a time.
 		var texto = GUI.TextField (new Rect ( 0, 0, 0, 0 ), Text, ((int)textoLargo));
-		GUI.Box (new Rect(0.5f*cercua,3.5f*cercuaa,4.5f*cercua,1*cercuaa), texto);
+		GUI.Box (new Rect(0.5f*anchocolumna,3.5f*altofila,4.5f*anchocolumna,1*altofila), texto);
 		// While text is still appearing, the right button skips straight to the full report.
 		if(!close && !NextTiempoboolean ){
-			if(GUI.Button (new Rect(0.5f*cercua,4.2f*cercuaa,2*cercua,0.3f*cercuaa), "No, STAR MISSION NOW")){
+			if(GUI.Button (new Rect(0.5f*anchocolumna,4.2f*altofila,2*anchocolumna,0.3f*altofila), "No, STAR MISSION NOW")){
 				Objetonowloading.SetActive(true);
 				// NombreLevel must name a scene in the build, or loading fails and the loading
 				// object stays shown.
 				Application.LoadLevel(NombreLevel);
 			}
-			if(GUI.Button(new Rect(3*cercua,4.2f*cercuaa,2*cercua,0.3f*cercuaa), "Read Mission Report")){
+			if(GUI.Button(new Rect(3*anchocolumna,4.2f*altofila,2*anchocolumna,0.3f*altofila), "Read Mission Report")){
 				textoLargo = 400;
 				close = true;
 			}
@@ -66,11 +66,11 @@ public class TEXTO_DESCRIPTIVO_OPCION : MonoBehaviour{
 		// In the closing state the right button, with the same label, now moves on to NextObject
 		// rather than revealing text.
 		if(close == si  && !NextTiempoboolean){ 
-		if(GUI.Button (new Rect(0.5f*cercua,4.2f*cercuaa,2*cercua,0.3f*cercuaa), "NO, STAR MISSION NOW")){
+		if(GUI.Button (new Rect(0.5f*anchocolumna,4.2f*altofila,2*anchocolumna,0.3f*altofila), "NO, STAR MISSION NOW")){
 			Objetonowloading.SetActive(true);
 			Application.LoadLevel(NombreLevel);
 		}
-			if(GUI.Button(new Rect(3*cercua,4.2f*cercuaa,2*cercua,0.3f*cercuaa), "Read Mission Report")){
+			if(GUI.Button(new Rect(3*anchocolumna,4.2f*altofila,2*anchocolumna,0.3f*altofila), "Read Mission Report")){
 				Camara.SetActive(false);
 				textoLargo = 0;
 				NextObject.SetActive(true);
