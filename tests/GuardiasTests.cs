@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// J1-J4: guards, the alarm and surveillance cameras.
+/// Guards, the alarm and surveillance cameras.
 /// </summary>
 public class GuardiasTests : Escena
 {
@@ -53,7 +53,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J1_el_guardia_patrulla_sus_puntos_esperando_en_cada_uno()
+	public void el_guardia_patrulla_sus_puntos_esperando_en_cada_uno()
 	{
 		var ia = Guardia(new Vector3(0, 0, 4), new Vector3(4, 0, 4));
 		ia.patrolSpeed = 2;
@@ -71,7 +71,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J1_un_centinela_de_un_solo_punto_patrulla_tambien()
+	public void un_centinela_de_un_solo_punto_patrulla_tambien()
 	{
 		var ia = Guardia(new Vector3(0, 0, 1));
 		Segundos(3);
@@ -79,7 +79,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J1_un_ruido_lo_atrae_hasta_que_desaparece()
+	public void un_ruido_lo_atrae_hasta_que_desaparece()
 	{
 		var ia = Guardia(new Vector3(0, 0, 4), new Vector3(4, 0, 4));
 		var ruido = Con("RUIDO", -3);
@@ -94,7 +94,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J2_ve_al_jugador_de_frente_y_se_para()
+	public void ve_al_jugador_de_frente_y_se_para()
 	{
 		var ia = Guardia(new Vector3(0, 0, 4));
 		ia.gameObject.SendMessage("OnTriggerStay", jugador.GetComponent<Collider>());
@@ -104,7 +104,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J2_no_ve_tras_un_muro_ni_una_caja_quieta_pero_si_una_caja_que_anda()
+	public void no_ve_tras_un_muro_ni_una_caja_quieta_pero_si_una_caja_que_anda()
 	{
 		var ia = Guardia(new Vector3(0, 0, 4));
 		var muro = Objeto("muro", 0, 0, 2);
@@ -127,7 +127,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J2_con_alarma_lejos_dispara_dos_segundos_y_espera_otros_dos()
+	public void con_alarma_lejos_dispara_dos_segundos_y_espera_otros_dos()
 	{
 		var ia = Guardia(new Vector3(0, 0, 4));
 		jugador.transform.position = new Vector3(0, 0, 8);
@@ -145,7 +145,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J2_con_alarma_cerca_golpea_o_retrocede()
+	public void con_alarma_cerca_golpea_o_retrocede()
 	{
 		var ia = Guardia(new Vector3(0, 0, 4));
 		jugador.transform.position = new Vector3(0, 0, 0.5f);
@@ -156,7 +156,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J3_balas_golpes_y_rodar_hieren_al_guardia()
+	public void balas_golpes_y_rodar_hieren_al_guardia()
 	{
 		var ia = Guardia(new Vector3(0, 0, 4));
 		ia.gameObject.SendMessage("OnCollisionEnter", new Collision(Con("balaplayer")));
@@ -170,7 +170,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J3_dormido_nada_le_hiere_y_un_rodar_que_lo_deja_a_cero_no_lo_tumba()
+	public void dormido_nada_le_hiere_y_un_rodar_que_lo_deja_a_cero_no_lo_tumba()
 	{
 		var ia = Guardia(new Vector3(0, 0, 4));
 		ia.dormir = true;
@@ -186,7 +186,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J3_la_explosion_alcanza_a_tres_unidades_y_solo_una_vez()
+	public void la_explosion_alcanza_a_tres_unidades_y_solo_una_vez()
 	{
 		var cerca = Guardia(new Vector3(0, 0, 4));
 		var otro = Guardia(new Vector3(0, 0, 4));
@@ -204,7 +204,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J3_un_soldado_abatido_cuenta_una_vez()
+	public void un_soldado_abatido_cuenta_una_vez()
 	{
 		var ia = Guardia(new Vector3(0, 0, 4));
 		var contador = Objeto("contador").AddComponent<Condicion_contar_enemigos>();
@@ -229,7 +229,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J4_la_camara_da_la_alarma_y_sus_luces_pasan_a_rojo()
+	public void la_camara_da_la_alarma_y_sus_luces_pasan_a_rojo()
 	{
 		var vision = Vigilancia();
 		var camara = vision.GetComponent<Trigger_Camera>();
@@ -242,7 +242,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J4_la_camara_no_ve_una_caja_quieta_pero_si_una_que_anda()
+	public void la_camara_no_ve_una_caja_quieta_pero_si_una_que_anda()
 	{
 		var vision = Vigilancia();
 		animjugador.SetInteger("item", 2);
@@ -254,7 +254,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J4_la_alarma_termina_cuando_el_contador_llega_a_cero()
+	public void la_alarma_termina_cuando_el_contador_llega_a_cero()
 	{
 		alarma.alarma = true;
 		alarma.contador = 1;
@@ -265,7 +265,7 @@ public class GuardiasTests : Escena
 	}
 
 	[Fact]
-	public void J4_un_disparo_apaga_la_camara_de_vigilancia()
+	public void un_disparo_apaga_la_camara_de_vigilancia()
 	{
 		var vision = Vigilancia();
 		var camara = Objeto("camara");

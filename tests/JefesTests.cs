@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// J18-J20: the walking boss, the final boss and missiles.
+/// The walking boss, the final boss and missiles.
 /// </summary>
 public class JefesTests : Escena
 {
@@ -34,7 +34,7 @@ public class JefesTests : Escena
 	}
 
 	[Fact]
-	public void J18_el_jefe_anda_hasta_que_la_zona_de_ataque_lo_para_y_vuelve_a_andar()
+	public void el_jefe_anda_hasta_que_la_zona_de_ataque_lo_para_y_vuelve_a_andar()
 	{
 		Metalgear();
 		Segundos(1);
@@ -51,7 +51,7 @@ public class JefesTests : Escena
 	}
 
 	[Fact]
-	public void J18_los_eventos_de_animacion_disparan_balas_misiles_y_explosiones()
+	public void los_eventos_de_animacion_disparan_balas_misiles_y_explosiones()
 	{
 		Metalgear();
 		var eventos = Rellenar(Objeto("eventos").AddComponent<metalgearevents>());
@@ -76,7 +76,7 @@ public class JefesTests : Escena
 	}
 
 	[Fact]
-	public void J18_sin_vida_muestra_la_meta_deja_de_andar_y_se_va_con_su_zona()
+	public void sin_vida_muestra_la_meta_deja_de_andar_y_se_va_con_su_zona()
 	{
 		Metalgear();
 		vida.vida = 20;
@@ -105,7 +105,7 @@ public class JefesTests : Escena
 	}
 
 	[Fact]
-	public void J19_el_jefe_final_persigue_cambia_de_paso_dispara_y_reacciona()
+	public void el_jefe_final_persigue_cambia_de_paso_dispara_y_reacciona()
 	{
 		var jefe = Jefe();
 		var agente = jefe.GetComponent<NavMeshAgent>();
@@ -134,7 +134,7 @@ public class JefesTests : Escena
 	}
 
 	[Fact]
-	public void J19_rodar_solo_le_afecta_con_vida_y_se_va_a_cero_pero_no_a_uno()
+	public void rodar_solo_le_afecta_con_vida_y_se_va_a_cero_pero_no_a_uno()
 	{
 		var jefe = Jefe();
 		var rodar = Objeto("rodar");
@@ -155,7 +155,7 @@ public class JefesTests : Escena
 	}
 
 	[Fact]
-	public void J20_el_misil_teledirigido_acelera_gira_hacia_el_jugador_y_explota()
+	public void el_misil_teledirigido_acelera_gira_hacia_el_jugador_y_explota()
 	{
 		var jugador = Jugador(0, 2000);
 		var misil = Objeto("misil").AddComponent<MISILTELEDIRIGIDO>();
@@ -176,7 +176,7 @@ public class JefesTests : Escena
 	}
 
 	[Fact]
-	public void J20_el_misil_del_jefe_explota_donde_estaba_girado_como_lo_tocado()
+	public void el_misil_del_jefe_explota_donde_estaba_girado_como_lo_tocado()
 	{
 		var misil = Objeto("misil", 3, 1, 2).AddComponent<MISILBOSSFINAL1>();
 		misil.explosion = Objeto("explosion");

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// J5-J12: the player's movement, weapons, melee, menus, scope, health, wall press and camera.
+/// The player's movement, weapons, melee, menus, scope, health, wall press and camera.
 /// </summary>
 public class JugadorTests : Escena
 {
@@ -42,7 +42,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J5_el_stick_mueve_al_jugador_respecto_a_la_camara()
+	public void el_stick_mueve_al_jugador_respecto_a_la_camara()
 	{
 		var control = Jugador();
 		control.cameraTransform.rotation = Quaternion.Euler(new Vector3(0, 90, 0));
@@ -61,7 +61,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J6_la_pistola_recarga_y_dispara_desde_el_canon_de_tercera_persona()
+	public void la_pistola_recarga_y_dispara_desde_el_canon_de_tercera_persona()
 	{
 		var control = Jugador();
 		var armas = Armas();
@@ -83,7 +83,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J6_en_primera_persona_cada_arma_sale_del_canon_de_primera_a_su_velocidad()
+	public void en_primera_persona_cada_arma_sale_del_canon_de_primera_a_su_velocidad()
 	{
 		var control = Jugador();
 		var armas = Armas();
@@ -101,7 +101,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J6_sin_balas_solo_suena_el_gatillo_y_la_recarga_toma_lo_que_queda()
+	public void sin_balas_solo_suena_el_gatillo_y_la_recarga_toma_lo_que_queda()
 	{
 		Jugador();
 		var armas = Armas();
@@ -116,7 +116,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J7_el_punetazo_alcanza_a_un_guardia_a_menos_de_dos_unidades()
+	public void el_punetazo_alcanza_a_un_guardia_a_menos_de_dos_unidades()
 	{
 		var control = Jugador();
 		var armas = Armas();
@@ -136,7 +136,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J7_los_eventos_ponen_y_quitan_las_banderas_y_la_patada_cambia_la_etiqueta()
+	public void los_eventos_ponen_y_quitan_las_banderas_y_la_patada_cambia_la_etiqueta()
 	{
 		var control = Jugador();
 		var armas = Armas();
@@ -155,7 +155,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J7_estrangular_fija_al_jugador_y_el_trigger_se_va_a_los_dos_segundos()
+	public void estrangular_fija_al_jugador_y_el_trigger_se_va_a_los_dos_segundos()
 	{
 		var control = Jugador();
 		var guardia = Objeto("guardia").AddComponent<Enemy_mesh_IA>();
@@ -176,7 +176,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J7_fin_del_juego()
+	public void fin_del_juego()
 	{
 		Jugador();
 		var armas = Armas();
@@ -189,7 +189,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J8_el_menu_de_armas_para_el_tiempo_y_una_direccion_elige_y_cierra()
+	public void el_menu_de_armas_para_el_tiempo_y_una_direccion_elige_y_cierra()
 	{
 		var menu = Menu(Jugador());
 		Input.Soltar("Menuarma");
@@ -208,7 +208,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J8_un_menu_no_abre_con_el_otro_abierto_y_la_pausa_mantiene_el_tiempo_parado()
+	public void un_menu_no_abre_con_el_otro_abierto_y_la_pausa_mantiene_el_tiempo_parado()
 	{
 		var menu = Menu(Jugador());
 		Input.Soltar("Menuitem");
@@ -231,7 +231,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J8_USEKIT_gasta_una_racion_por_la_salud_entera_y_sin_racion_no_hace_nada()
+	public void USEKIT_gasta_una_racion_por_la_salud_entera_y_sin_racion_no_hace_nada()
 	{
 		var menu = Menu(Jugador());
 		Vida.vida = 10;
@@ -245,7 +245,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J8_dejar_el_arma_3_libera_al_jugador_y_la_caja_cae_con_un_golpe()
+	public void dejar_el_arma_3_libera_al_jugador_y_la_caja_cae_con_un_golpe()
 	{
 		var control = Jugador();
 		var menu = Menu(control);
@@ -263,7 +263,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J8_solo_se_ve_el_arma_en_la_mano_y_los_botones_de_las_armas_recogidas()
+	public void solo_se_ve_el_arma_en_la_mano_y_los_botones_de_las_armas_recogidas()
 	{
 		var menu = Menu(Jugador());
 		var arma = Objeto("pistola").AddComponent<Renderer>();
@@ -284,7 +284,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J8_las_gafas_termicas_cambian_materiales_y_camara()
+	public void las_gafas_termicas_cambian_materiales_y_camara()
 	{
 		var menu = Menu(Jugador());
 		var cuerpo = Objeto("cuerpo");
@@ -316,7 +316,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J9_el_rifle_pone_la_mira_en_primera_persona_y_hace_zoom()
+	public void el_rifle_pone_la_mira_en_primera_persona_y_hace_zoom()
 	{
 		var control = Jugador();
 		var menu = Menu(control);
@@ -346,7 +346,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J9_otra_arma_oculta_la_mira_y_el_arma_4_fija_la_primera_persona()
+	public void otra_arma_oculta_la_mira_y_el_arma_4_fija_la_primera_persona()
 	{
 		var control = Jugador();
 		var menu = Menu(control);
@@ -372,7 +372,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J10_la_barra_sigue_a_la_salud_y_una_racion_salva_al_jugador()
+	public void la_barra_sigue_a_la_salud_y_una_racion_salva_al_jugador()
 	{
 		var control = Jugador();
 		var menu = Menu(control);
@@ -390,7 +390,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J10_sin_racion_el_jugador_muere()
+	public void sin_racion_el_jugador_muere()
 	{
 		var control = Jugador();
 		var menu = Menu(control);
@@ -403,7 +403,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J11_empujar_hacia_una_pared_cercana_apoya_al_jugador_y_soltar_lo_despega()
+	public void empujar_hacia_una_pared_cercana_apoya_al_jugador_y_soltar_lo_despega()
 	{
 		var control = Jugador();
 		var pared = Objeto("pared", 0, 0, 0.7f);
@@ -442,7 +442,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J12_la_camara_se_aleja_hasta_su_tope_atras_y_su_tope_arriba()
+	public void la_camara_se_aleja_hasta_su_tope_atras_y_su_tope_arriba()
 	{
 		var zoom = Zoom(0, 0, 0);
 		Segundos(2);
@@ -450,7 +450,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J12_una_pared_detras_o_un_techo_acercan_la_camara()
+	public void una_pared_detras_o_un_techo_acercan_la_camara()
 	{
 		var zoom = Zoom(0, 3, -4);
 		zoom.distmaxorigenup = 10;
@@ -465,7 +465,7 @@ public class JugadorTests : Escena
 	}
 
 	[Fact]
-	public void J12_seguir_igualar_y_mirar_al_objetivo()
+	public void seguir_igualar_y_mirar_al_objetivo()
 	{
 		var objetivo = Objeto("objetivo", 10, 0, 0);
 		objetivo.transform.rotation = Quaternion.Euler(new Vector3(0, 90, 0));

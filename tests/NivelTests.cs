@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// J13-J17 and J21: doors, the elevator, level start, menus, objectives and briefings.
+/// Doors, the elevator, level start, menus, objectives and briefings.
 /// </summary>
 public class NivelTests : Escena
 {
@@ -14,7 +14,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J13_la_puerta_abre_con_tarjeta_suficiente_y_se_cierra_al_salir()
+	public void la_puerta_abre_con_tarjeta_suficiente_y_se_cierra_al_salir()
 	{
 		var puerta = Objeto("puerta").AddComponent<PUERTATRIGGER>();
 		puerta.Puerta = puerta.gameObject.AddComponent<Animation>();
@@ -29,7 +29,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J13_con_tarjeta_menor_luz_roja_y_sigue_cerrada()
+	public void con_tarjeta_menor_luz_roja_y_sigue_cerrada()
 	{
 		var puerta = Objeto("puerta").AddComponent<PUERTATRIGGER>();
 		puerta.Puerta = puerta.gameObject.AddComponent<Animation>();
@@ -56,7 +56,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J14_J15_el_ascensor_guarda_todo_y_el_siguiente_nivel_lo_recupera()
+	public void el_ascensor_guarda_todo_y_el_siguiente_nivel_lo_recupera()
 	{
 		var ascensor = Ascensor();
 		var detente = ascensor.Detenteobjeto.GetComponent<lavariableDETENTE>();
@@ -93,7 +93,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J14_salir_del_ascensor_sin_elegir_suelta_al_jugador_y_boton2B_carga_su_escena()
+	public void salir_del_ascensor_sin_elegir_suelta_al_jugador_y_boton2B_carga_su_escena()
 	{
 		var ascensor = Ascensor();
 		var jugador = Jugador().GetComponent<Collider>();
@@ -110,7 +110,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J15_una_partida_nueva_borra_lo_guardado_y_empieza_con_la_intro()
+	public void una_partida_nueva_borra_lo_guardado_y_empieza_con_la_intro()
 	{
 		PlayerPrefs.SetInt("posicionstart", 2);
 		PlayerPrefs.SetInt("balaspistolacargador", 30);
@@ -129,7 +129,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J16_menu_principal_y_calidad()
+	public void menu_principal_y_calidad()
 	{
 		var menu = Rellenar(Objeto("menu").AddComponent<MenuPrincipalHF>());
 		menu.continuegame();
@@ -150,7 +150,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J16_niveles_progreso_y_botones_de_carga()
+	public void niveles_progreso_y_botones_de_carga()
 	{
 		var niveles = Rellenar(Objeto("niveles").AddComponent<PRINCIPAL_MENU_NIVELES>());
 		niveles.Loadnivel(3);
@@ -173,7 +173,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J17_un_objetivo_cuenta_una_vez_y_la_meta_aparece_al_llegar()
+	public void un_objetivo_cuenta_una_vez_y_la_meta_aparece_al_llegar()
 	{
 		var contar = Rellenar(Objeto("contar").AddComponent<Condicion_contar_enemigos>());
 		contar.objetivosnecesarios = 2;
@@ -201,7 +201,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J17_completar_el_nivel_sube_LastLevel_sin_bajarlo_nunca()
+	public void completar_el_nivel_sube_LastLevel_sin_bajarlo_nunca()
 	{
 		var jugador = Jugador().GetComponent<Collider>();
 		Application.loadedLevel = 2;
@@ -223,7 +223,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J17_se_acaba_el_tiempo_fin_del_juego_y_a_los_dos_segundos_se_ocultan()
+	public void se_acaba_el_tiempo_fin_del_juego_y_a_los_dos_segundos_se_ocultan()
 	{
 		var control = Jugador();
 		var reloj = Objeto("reloj");
@@ -261,7 +261,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J21_el_informe_aparece_a_40_letras_por_segundo_y_Next_lo_completa_y_pasa()
+	public void el_informe_aparece_a_40_letras_por_segundo_y_Next_lo_completa_y_pasa()
 	{
 		var informe = Informe();
 		Segundos(1);
@@ -276,7 +276,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J21_el_informe_en_el_otro_idioma_y_el_cronometrado_pasa_solo()
+	public void el_informe_en_el_otro_idioma_y_el_cronometrado_pasa_solo()
 	{
 		MENU_IDIOMA.english = false;
 		var informe = Informe();
@@ -291,7 +291,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J21_la_opcion_empieza_la_mision_o_lee_el_informe()
+	public void la_opcion_empieza_la_mision_o_lee_el_informe()
 	{
 		var opcion = Rellenar(Objeto("opcion").AddComponent<TEXTO_DESCRIPTIVO_OPCION>());
 		opcion.actor.AddComponent<Animation>();
@@ -309,7 +309,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J21_el_idioma_se_elige_con_las_banderas()
+	public void el_idioma_se_elige_con_las_banderas()
 	{
 		MENU_IDIOMA.misiontextEN = "mission";
 		MENU_IDIOMA.misiontextES = "mision";
@@ -325,7 +325,7 @@ public class NivelTests : Escena
 	}
 
 	[Fact]
-	public void J21_fundido_objeto_a_su_tiempo_y_cuadrado()
+	public void fundido_objeto_a_su_tiempo_y_cuadrado()
 	{
 		Objeto("fundido").AddComponent<ScreenFader>();
 		var activar = Objeto("activar").AddComponent<activartiempo>();
